@@ -265,10 +265,10 @@ namespace Northwind.Modules.Orders
                     if (multiIndex == 0)
                         OrderMarkersMulti.Add(new MarkerModel(order,
                                                               Enums.MarkerType.
-                                                                  OrderMulti));
+                                                                  MultiPoint));
                 }
 // add the regular point
-                   OrderMarkers.Add(new MarkerModel(order, Enums.MarkerType.Order));
+                   OrderMarkers.Add(new MarkerModel(order, Enums.MarkerType.Point));
             }
 
             // With nothing selected the map keeps its current view and no message is sent.

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.Composition;
 using System.Linq.Expressions;
 using MVVM.Framework;
-using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Prism.Regions;
 
 namespace Northwind.Modules.Orders

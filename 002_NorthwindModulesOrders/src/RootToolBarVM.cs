@@ -91,7 +91,7 @@ namespace Northwind.Modules.Orders
 
         #endregion
 
-        private void PopulateButtons()
+        public void PopulateQATBButtons()
         {
         }
 

@@ -1,0 +1,210 @@
+// Stand-in for the Silverlight runtime's dispatcher: one UI thread whose queue runs posted work, timer ticks and,
+// through its SynchronizationContext, the completions of WCF calls.
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+
+namespace System.Windows.Threading
+{
+    public class Dispatcher
+    {
+        [ThreadStatic]
+        private static Dispatcher _current;
+
+        private readonly Queue<Action> _queue = new Queue<Action>();
+        private readonly List<DispatcherTimer> _timers = new List<DispatcherTimer>();
+        private readonly Thread _thread = Thread.CurrentThread;
+        private bool _running;
+
+        private Dispatcher()
+        {
+        }
+
+        /// <summary>
+        /// The calling thread's dispatcher, which is also made its SynchronizationContext.
+        /// </summary>
+        internal static Dispatcher Current
+        {
+            get
+            {
+                if (_current == null)
+                {
+                    _current = new Dispatcher();
+                    SynchronizationContext.SetSynchronizationContext(new DispatcherSynchronizationContext(_current));
+                }
+                return _current;
+            }
+        }
+
+        public bool CheckAccess()
+        {
+            return Thread.CurrentThread == _thread;
+        }
+
+        public void BeginInvoke(Action a)
+        {
+            lock (_queue)
+            {
+                _queue.Enqueue(a);
+                Monitor.PulseAll(_queue);
+            }
+        }
+
+        internal void AddTimer(DispatcherTimer timer)
+        {
+            lock (_queue)
+            {
+                if (!_timers.Contains(timer))
+                    _timers.Add(timer);
+                Monitor.PulseAll(_queue);
+            }
+        }
+
+        internal void RemoveTimer(DispatcherTimer timer)
+        {
+            lock (_queue)
+                _timers.Remove(timer);
+        }
+
+        /// <summary>
+        /// Runs the next piece of work, posted or a due timer's tick, waiting for one up to maxWait.
+        /// </summary>
+        internal bool RunOnce(TimeSpan maxWait)
+        {
+            DateTime until = DateTime.UtcNow + maxWait;
+            Action next = null;
+            DispatcherTimer due = null;
+            lock (_queue)
+            {
+                while (next == null && due == null)
+                {
+                    DateTime now = DateTime.UtcNow;
+                    if (_queue.Count > 0)
+                        next = _queue.Dequeue();
+                    else if ((due = _timers.Where(t => t.Due <= now).OrderBy(t => t.Due).FirstOrDefault()) == null)
+                    {
+                        if (now >= until)
+                            return false;
+                        Monitor.Wait(_queue, _timers.Select(t => t.Due).Where(d => d < until).DefaultIfEmpty(until).Min() - now);
+                    }
+                }
+            }
+            if (due != null)
+                due.Fire();
+            else
+                Application.Invoke(next);
+            return true;
+        }
+
+        /// <summary>
+        /// Runs work as it comes until Stop is called.
+        /// </summary>
+        internal void Run()
+        {
+            _running = true;
+            while (_running)
+                RunOnce(TimeSpan.FromMilliseconds(200));
+        }
+
+        /// <summary>
+        /// Runs work as it comes until the condition holds; false when the time runs out first.
+        /// </summary>
+        internal bool RunUntil(Func<bool> condition, TimeSpan timeout)
+        {
+            DateTime until = DateTime.UtcNow + timeout;
+            while (!condition())
+            {
+                TimeSpan left = until - DateTime.UtcNow;
+                if (left <= TimeSpan.Zero)
+                    return false;
+                RunOnce(left < TimeSpan.FromMilliseconds(50) ? left : TimeSpan.FromMilliseconds(50));
+            }
+            return true;
+        }
+
+        internal void Stop()
+        {
+            _running = false;
+            BeginInvoke(() => { });
+        }
+    }
+
+    internal class DispatcherSynchronizationContext : SynchronizationContext
+    {
+        private readonly Dispatcher _dispatcher;
+
+        internal DispatcherSynchronizationContext(Dispatcher dispatcher)
+        {
+            _dispatcher = dispatcher;
+        }
+
+        public override void Post(SendOrPostCallback d, object state)
+        {
+            _dispatcher.BeginInvoke(() => d(state));
+        }
+
+        public override void Send(SendOrPostCallback d, object state)
+        {
+            if (_dispatcher.CheckAccess())
+            {
+                d(state);
+                return;
+            }
+            using (var done = new ManualResetEvent(false))
+            {
+                _dispatcher.BeginInvoke(() =>
+                {
+                    try
+                    {
+                        d(state);
+                    }
+                    finally
+                    {
+                        done.Set();
+                    }
+                });
+                done.WaitOne();
+            }
+        }
+
+        public override SynchronizationContext CreateCopy()
+        {
+            return new DispatcherSynchronizationContext(_dispatcher);
+        }
+    }
+
+    /// <summary>
+    /// Ticks on the dispatcher of the thread that made it, every Interval while started.
+    /// </summary>
+    public class DispatcherTimer
+    {
+        private readonly Dispatcher _dispatcher = Dispatcher.Current;
+
+        public event EventHandler Tick;
+
+        public TimeSpan Interval { get; set; }
+        public bool IsEnabled { get; private set; }
+        internal DateTime Due { get; private set; }
+
+        public void Start()
+        {
+            Due = DateTime.UtcNow + Interval;
+            IsEnabled = true;
+            _dispatcher.AddTimer(this);
+        }
+
+        public void Stop()
+        {
+            IsEnabled = false;
+            _dispatcher.RemoveTimer(this);
+        }
+
+        internal void Fire()
+        {
+            Due = DateTime.UtcNow + Interval;
+            EventHandler handler = Tick;
+            if (handler != null)
+                Application.Invoke(() => handler(this, EventArgs.Empty));
+        }
+    }
+}

@@ -1,0 +1,70 @@
+// Stand-in for Telerik RadControls for Silverlight: the ribbon, tree view, masked text box and template selector that
+// the views use. Nothing is drawn or laid out.
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Data;
+using System.Windows.Markup;
+
+[assembly: XmlnsDefinition("http://schemas.telerik.com/2008/xaml/presentation", "Telerik.Windows.Controls")]
+[assembly: XmlnsDefinition("http://schemas.telerik.com/2008/xaml/presentation", "Telerik.Windows.Controls.Map")]
+[assembly: XmlnsDefinition("http://schemas.telerik.com/2008/xaml/presentation", "Telerik.Windows.Controls.GridView")]
+
+namespace Telerik.Windows.Controls
+{
+    public class RadRibbonBar : ItemsControl
+    {
+    }
+
+    public class RadRibbonTab : ItemsControl
+    {
+    }
+
+    public class RadRibbonButton : Button
+    {
+    }
+
+    public class QuickAccessToolBar : ItemsControl
+    {
+    }
+
+    public class ApplicationMenu : ItemsControl
+    {
+    }
+
+    public class DataTemplateSelector
+    {
+        public virtual DataTemplate SelectTemplate(object item, DependencyObject container)
+        {
+            return null;
+        }
+    }
+
+    /// <summary>
+    /// A template whose items have items of their own, taken through ItemsSource.
+    /// </summary>
+    public class HierarchicalDataTemplate : DataTemplate
+    {
+        public Binding ItemsSource { get; set; }
+    }
+
+    public class RadTreeView : ItemsControl
+    {
+        public DataTemplateSelector ItemTemplateSelector { get; set; }
+
+        internal override DataTemplate SelectTemplate(object item)
+        {
+            return ItemTemplateSelector != null ? ItemTemplateSelector.SelectTemplate(item, this) : ItemTemplate;
+        }
+    }
+
+    public class RadMaskedTextBox : Control
+    {
+        public static readonly DependencyProperty ValueProperty = DependencyProperty.Register("Value", typeof(object), typeof(RadMaskedTextBox), null);
+
+        public object Value
+        {
+            get { return GetValue(ValueProperty); }
+            set { SetValue(ValueProperty, value); }
+        }
+    }
+}
