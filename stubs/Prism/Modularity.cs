@@ -103,8 +103,7 @@ namespace Microsoft.Practices.Prism.Modularity
                 Exception error = null;
                 try
                 {
-                    string assemblyFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Path.ChangeExtension(module.Ref, ".dll"));
-                    _aggregateCatalog.Catalogs.Add(new AssemblyCatalog(Assembly.LoadFrom(assemblyFile)));
+                    _aggregateCatalog.Catalogs.Add(new AssemblyCatalog(Assembly.Load(Path.GetFileNameWithoutExtension(module.Ref))));
                     Lazy<IModule, IModuleExport> export = ModuleExports.FirstOrDefault(e => e.Metadata.ModuleName == module.ModuleName);
                     if (export == null)
                         throw new InvalidOperationException("No module named " + module.ModuleName + " is exported by " + module.Ref);

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows;
 using System.Windows.Markup;
 using System.Windows.Threading;
@@ -43,9 +44,9 @@ namespace Silverlight.Plugin
         /// </summary>
         public void Start(string appAssemblyPath, string initParams)
         {
-            Assembly assembly = Assembly.LoadFrom(appAssemblyPath);
+            Assembly assembly = Assembly.Load(AssemblyName.GetAssemblyName(appAssemblyPath));
             Type applicationType = assembly.GetTypes().First(t => typeof(Application).IsAssignableFrom(t));
-            Dispatcher dispatcher = Dispatcher.Current;
+            SynchronizationContext.SetSynchronizationContext(new DispatcherSynchronizationContext(Dispatcher.Current));
             var application = (Application)Activator.CreateInstance(applicationType);
             application.Host.Source = new Uri(Path.GetFullPath(appAssemblyPath));
             var parameters = new Dictionary<string, string>();

@@ -21,19 +21,11 @@ namespace System.Windows.Threading
         }
 
         /// <summary>
-        /// The calling thread's dispatcher, which is also made its SynchronizationContext.
+        /// The calling thread's dispatcher.
         /// </summary>
         internal static Dispatcher Current
         {
-            get
-            {
-                if (_current == null)
-                {
-                    _current = new Dispatcher();
-                    SynchronizationContext.SetSynchronizationContext(new DispatcherSynchronizationContext(_current));
-                }
-                return _current;
-            }
+            get { return _current ?? (_current = new Dispatcher()); }
         }
 
         public bool CheckAccess()
