@@ -23,6 +23,7 @@ namespace Northwind.Tests
     internal sealed class RunningApp
     {
         private static string _serviceAddress;
+        private static BusyIndicator _lastBusy;
 
         public static string ServiceAddress
         {
@@ -52,6 +53,9 @@ namespace Northwind.Tests
         /// <param name="listen">Registers for the app's messages before it starts.</param>
         public static RunningApp Start(string serviceAddress = null, bool displayExceptions = true, Action listen = null)
         {
+            // The app before this one finishes its service calls first, so that none of its messages reach this one.
+            if (_lastBusy != null)
+                new RunningApp().RunUntil(() => !_lastBusy.IsBusy);
             Messenger.Reset();
             ChildWindow.OpenWindows.Clear();
             App.HasCriticalErrorWindowOpen = false;
@@ -59,7 +63,9 @@ namespace Northwind.Tests
                 listen();
             new PluginHost().Start(new Uri(typeof(App).Assembly.CodeBase).LocalPath,
                 string.Format("NWSvcURI={0},DisplayExceptionsToClient={1}", serviceAddress ?? ServiceAddress, displayExceptions));
-            return new RunningApp();
+            var app = new RunningApp();
+            _lastBusy = app.Find<BusyIndicator>();
+            return app;
         }
 
         public IRegionManager RegionManager

@@ -34,8 +34,11 @@ namespace Northwind.Common
 
 
             // setting our event to be fire in the service...i dont want watever is controling that event in the modul to have to know all that...so i will just wrap it here
-            _nwService.GetCustomersCompleted += NWService_GetCustomersCompleted;
-            _nwService.GetOrdersCompleted += NWService_GetOrdersCompleted; 
+            // Mono's ClientBase raises the completed events on the thread that took the reply; they are posted back to
+            // this (the UI) thread, as Silverlight's ClientBase does.
+            System.Threading.SynchronizationContext uiContext = System.Threading.SynchronizationContext.Current;
+            _nwService.GetCustomersCompleted += (s, e) => uiContext.Post(state => NWService_GetCustomersCompleted(s, e), null);
+            _nwService.GetOrdersCompleted += (s, e) => uiContext.Post(state => NWService_GetOrdersCompleted(s, e), null);
 
         }
 

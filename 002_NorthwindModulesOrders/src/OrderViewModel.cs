@@ -118,6 +118,18 @@ namespace Northwind.Modules.Orders
         }
 
 
+        public RelayCommand RefreshOrdersCommand
+        {
+            get { return _refreshOrdersCommand ?? (_refreshOrdersCommand = new RelayCommand(RefreshOrders)); }
+        }
+
+
+        public RelayCommand MapOrdersCommand
+        {
+            get { return _mapOrdersCommand ?? (_mapOrdersCommand = new RelayCommand(() => OrderController.ShowMapOrderView(Orders))); }
+        }
+
+
         public SmartObservableCollection<CustomerModel> Customers
         {
             get { return _customers; }

@@ -40,7 +40,7 @@ namespace NorthwindService
         }
     }
 
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, IncludeExceptionDetailInFaults = true)]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, UseSynchronizationContext = false, IncludeExceptionDetailInFaults = true)]
     public class NorthwindService : INorthwindServiceContract
     {
         private readonly NorthwindData _data = NorthwindData.Load();

@@ -3,8 +3,10 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
+using System.Runtime.CompilerServices;
 using System.Windows.Markup;
 
+[assembly: InternalsVisibleTo("Northwind.Tests")]
 [assembly: XmlnsDefinition("http://schemas.telerik.com/2008/xaml/presentation", "Telerik.Windows.Controls")]
 [assembly: XmlnsDefinition("http://schemas.telerik.com/2008/xaml/presentation", "Telerik.Windows.Controls.Map")]
 [assembly: XmlnsDefinition("http://schemas.telerik.com/2008/xaml/presentation", "Telerik.Windows.Controls.GridView")]
@@ -65,6 +67,14 @@ namespace Telerik.Windows.Controls
         {
             get { return GetValue(ValueProperty); }
             set { SetValue(ValueProperty, value); }
+        }
+
+        /// <summary>
+        /// The plug-in's input: the user replaces the box's text.
+        /// </summary>
+        internal void Type(string text)
+        {
+            Application.Invoke(() => Value = text);
         }
     }
 }
