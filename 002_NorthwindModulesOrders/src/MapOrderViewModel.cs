@@ -127,6 +127,16 @@ namespace Northwind.Modules.Orders
             }
         }
 
+        public RelayCommand CloseMapOrderViewCommand
+        {
+            get
+            {
+                return _closeMapOrderViewCommand ??
+                       (_closeMapOrderViewCommand =
+                        new RelayCommand(() => CloseMapOrderViewCommandExecuted()));
+            }
+        }
+
         public RelayCommand<OrderModel> MapOrderCommand
         {
             get

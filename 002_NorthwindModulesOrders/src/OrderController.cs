@@ -42,11 +42,12 @@ namespace Northwind.Modules.Orders
                 _orderRootTemplateView = orderRootTemplateView;
 
                 _orderView = orderView;
-                // The order view and ribbon tab get a back-reference so their commands can open or
-                // close the map popup.
+                // The order view, tool bar and ribbon tab get a back-reference so their commands can
+                // open or close the map popup.
                 _orderView.ViewModel.OrderController = this;
 
                 _rootToolBarView = rootToolBarView;
+                _rootToolBarView.ViewModel.NorthwindController = this;
 
                 _rootRibbonBarTabView = rootRibbonBarTabView;
                 _rootRibbonBarTabView.ViewModel.OrderController = this;

@@ -22,6 +22,7 @@ namespace Northwind.Modules.Orders
             // Starts with an empty list so ClearQATBButtons and bindings can use QATBButtons
             // before anything is assigned.
             _qATBButtons = new ObservableCollection<RootToolBarVM>();
+            ButtonClickCommand = new RelayCommand(button_Click);
         }
 
         #region Declarations
@@ -108,7 +109,9 @@ namespace Northwind.Modules.Orders
         {
             // Shows the map view through the first imported popup controller, so at least one
             // IPopupController has to be exported.
-            PopupController[0].ShowMainPopup(new MapOrderView());
+            var mapOrderView = new MapOrderView();
+            mapOrderView.ViewModel.OrderController = NorthwindController;
+            PopupController[0].ShowMainPopup(mapOrderView);
         }
     }
 }

@@ -75,8 +75,9 @@ namespace System.Windows.Markup
         internal object BuildRoot(XElement element, object instance)
         {
             object root = Build(element, instance);
+            // A user control built from a template keeps the names of its own page.
             var rootElement = root as FrameworkElement;
-            if (rootElement != null)
+            if (rootElement != null && (instance != null || rootElement.NameScope == null))
                 rootElement.NameScope = _names;
             return root;
         }

@@ -1,5 +1,7 @@
 // Stand-in for Telerik RadControls for Silverlight: the ribbon, tree view, masked text box and template selector that
 // the views use. Nothing is drawn or laid out.
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
@@ -56,6 +58,44 @@ namespace Telerik.Windows.Controls
         internal override DataTemplate SelectTemplate(object item)
         {
             return ItemTemplateSelector != null ? ItemTemplateSelector.SelectTemplate(item, this) : ItemTemplate;
+        }
+
+        /// <summary>
+        /// An item whose template is hierarchical gets a tree item, with the template's content as its header and the
+        /// items that the template's ItemsSource finds on the item under it.
+        /// </summary>
+        internal override FrameworkElement CreateContainer(object item)
+        {
+            var template = SelectTemplate(item) as HierarchicalDataTemplate;
+            if (template == null)
+                return base.CreateContainer(item);
+            var container = new RadTreeViewItem(this) { DataContext = item };
+            container.Header = (FrameworkElement)template.LoadContent();
+            container.AddLogicalChild(container.Header);
+            container.SetBinding(ItemsSourceProperty, template.ItemsSource);
+            return container;
+        }
+    }
+
+    public class RadTreeViewItem : ItemsControl
+    {
+        private readonly RadTreeView _tree;
+
+        internal RadTreeViewItem(RadTreeView tree)
+        {
+            _tree = tree;
+        }
+
+        internal FrameworkElement Header { get; set; }
+
+        internal override FrameworkElement CreateContainer(object item)
+        {
+            return _tree.CreateContainer(item);
+        }
+
+        internal override IEnumerable<FrameworkElement> LogicalChildren
+        {
+            get { return new[] { Header }.Where(h => h != null).Concat(base.LogicalChildren); }
         }
     }
 
