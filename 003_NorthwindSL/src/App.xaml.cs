@@ -14,7 +14,7 @@ namespace NorthwindSL
         Grid _rootGrid = new Grid();
         /// <summary>
         /// Set from CriticalErrorWindowEvent messages registered in InitializeRootVisual;
-        /// ErrorWindow sends false when its countdown closes it.
+        /// ErrorWindow sends true when it shows and false when its countdown closes it.
         /// </summary>
         public static bool HasCriticalErrorWindowOpen = false;
 
@@ -79,16 +79,13 @@ namespace NorthwindSL
             // application.
             e.Handled = true;
             
-            // The error is sent once when no critical error window is open, and sent again
-            // unconditionally below, so in that case it is raised twice.
+            // The error is sent only when no critical error window is open; while one is, it is
+            // held back.
             if (!HasCriticalErrorWindowOpen)
             {
                 GlobalAppCommands.RaiseErrorMessage.Send(new AppRaiseErrorEvent(e.ExceptionObject,
                                                                                 string.Empty));
             }
-
-            GlobalAppCommands.RaiseErrorMessage.Send(new AppRaiseErrorEvent(e.ExceptionObject,
-                                                                                string.Empty));
         }
 
         private void ReportErrorToDOM(ApplicationUnhandledExceptionEventArgs e)

@@ -71,6 +71,7 @@ namespace NorthwindSL
 
             ErrorWindow errorWindow = new ErrorWindow(message, parsedStackTrace);
             errorWindow.Show();
+            Messenger.Default.Send<CriticalErrorWindowEvent>(new CriticalErrorWindowEvent(true));
         }
 
         protected ErrorWindow(string message, string errorDetails)
