@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -70,19 +69,9 @@ namespace Northwind.Tests
         [Fact]
         public void MapOrdersWithNoOrdersSaysSoAndOpensNoPopup()
         {
-            var output = new StringWriter();
-            TextWriter console = Console.Out;
-            Console.SetOut(output);
-            try
-            {
-                ((HyperlinkButton)_orderView.FindName("HBtnMapOrders")).OnClick();
-            }
-            finally
-            {
-                Console.SetOut(console);
-            }
+            string output = RunningApp.ConsoleOutputOf(() => ((HyperlinkButton)_orderView.FindName("HBtnMapOrders")).OnClick());
 
-            Assert.Equal("ShowMapOrderView must contain orders.", output.ToString().Trim());
+            Assert.Equal("ShowMapOrderView must contain orders.", output);
             Assert.Empty(Popup.Views);
         }
 

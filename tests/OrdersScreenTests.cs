@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Windows.Controls;
 using GalaSoft.MvvmLight.Messaging;
@@ -105,19 +104,9 @@ namespace Northwind.Tests
         [Fact]
         public void RefreshWithNoCustomerCheckedAsksForOneAndCallsNoService()
         {
-            var output = new StringWriter();
-            TextWriter console = Console.Out;
-            Console.SetOut(output);
-            try
-            {
-                ((Button)_view.FindName("BtnRefreshOrders")).OnClick();
-            }
-            finally
-            {
-                Console.SetOut(console);
-            }
+            string output = RunningApp.ConsoleOutputOf(() => ((Button)_view.FindName("BtnRefreshOrders")).OnClick());
 
-            Assert.Equal("Please select at least one customer", output.ToString().Trim());
+            Assert.Equal("Please select at least one customer", output);
             Assert.DoesNotContain("Retrieving orders..", _busy);
             Assert.Empty(_view.ViewModel.Orders);
         }

@@ -78,6 +78,25 @@ namespace Northwind.Tests
             Assert.True(Dispatcher.Current.RunUntil(condition, TimeSpan.FromSeconds(20)), "timed out");
         }
 
+        /// <summary>
+        /// What the action writes to standard output, where message boxes go.
+        /// </summary>
+        public static string ConsoleOutputOf(Action action)
+        {
+            var output = new System.IO.StringWriter();
+            System.IO.TextWriter console = Console.Out;
+            Console.SetOut(output);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            return output.ToString().Trim();
+        }
+
         public static IEnumerable<FrameworkElement> Descendants(FrameworkElement root)
         {
             return new[] { root }.Concat(root.LogicalChildren.SelectMany(Descendants));

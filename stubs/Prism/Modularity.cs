@@ -60,13 +60,11 @@ namespace Microsoft.Practices.Prism.Modularity
 
     public class LoadModuleCompletedEventArgs : EventArgs
     {
-        public LoadModuleCompletedEventArgs(ModuleInfo moduleInfo, Exception error)
+        public LoadModuleCompletedEventArgs(Exception error)
         {
-            ModuleInfo = moduleInfo;
             Error = error;
         }
 
-        public ModuleInfo ModuleInfo { get; private set; }
         public Exception Error { get; private set; }
     }
 
@@ -116,7 +114,7 @@ namespace Microsoft.Practices.Prism.Modularity
                 }
                 EventHandler<LoadModuleCompletedEventArgs> handler = LoadModuleCompleted;
                 if (handler != null)
-                    handler(this, new LoadModuleCompletedEventArgs(module, error));
+                    handler(this, new LoadModuleCompletedEventArgs(error));
             }
         }
     }

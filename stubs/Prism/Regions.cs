@@ -245,10 +245,7 @@ namespace Microsoft.Practices.Prism.Regions
     {
         protected RegionAdapterBase(IRegionBehaviorFactory regionBehaviorFactory)
         {
-            RegionBehaviorFactory = regionBehaviorFactory;
         }
-
-        public IRegionBehaviorFactory RegionBehaviorFactory { get; private set; }
 
         public IRegion Initialize(object regionTarget, string regionName)
         {

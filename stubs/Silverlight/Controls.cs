@@ -62,23 +62,8 @@ namespace System.Windows.Controls
     {
     }
 
-    [ContentProperty("Content")]
-    public class ContentPresenter : FrameworkElement
+    public class ContentPresenter : ContentControl
     {
-        public static readonly DependencyProperty ContentProperty =
-            DependencyProperty.Register("Content", typeof(object), typeof(ContentPresenter),
-                new PropertyMetadata(null, (d, e) => ((FrameworkElement)d).ReplaceLogicalChild(e.OldValue, e.NewValue)));
-
-        public object Content
-        {
-            get { return GetValue(ContentProperty); }
-            set { SetValue(ContentProperty, value); }
-        }
-
-        internal override IEnumerable<FrameworkElement> LogicalChildren
-        {
-            get { return new[] { Content }.OfType<FrameworkElement>(); }
-        }
     }
 
     [ContentProperty("Child")]

@@ -25,14 +25,12 @@ namespace System.Windows
 
     public class DependencyPropertyChangedEventArgs : EventArgs
     {
-        internal DependencyPropertyChangedEventArgs(DependencyProperty property, object oldValue, object newValue)
+        internal DependencyPropertyChangedEventArgs(object oldValue, object newValue)
         {
-            Property = property;
             OldValue = oldValue;
             NewValue = newValue;
         }
 
-        public DependencyProperty Property { get; private set; }
         public object OldValue { get; private set; }
         public object NewValue { get; private set; }
     }
@@ -94,13 +92,6 @@ namespace System.Windows
                 element.UpdateBindingSource(dp, value);
         }
 
-        public void ClearValue(DependencyProperty dp)
-        {
-            object oldValue = GetValue(dp);
-            _values.Remove(dp);
-            Changed(dp, oldValue, GetValue(dp));
-        }
-
         internal bool HasLocalValue(DependencyProperty dp)
         {
             return _values.ContainsKey(dp);
@@ -120,14 +111,8 @@ namespace System.Windows
         {
             if (Equals(oldValue, newValue))
                 return;
-            var e = new DependencyPropertyChangedEventArgs(dp, oldValue, newValue);
             if (dp.ChangedCallback != null)
-                dp.ChangedCallback(this, e);
-            OnPropertyChanged(e);
-        }
-
-        internal virtual void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
-        {
+                dp.ChangedCallback(this, new DependencyPropertyChangedEventArgs(oldValue, newValue));
         }
     }
 }

@@ -22,7 +22,6 @@ namespace System.Windows.Media
     {
         public static Color Black { get { return Color.FromArgb(255, 0, 0, 0); } }
         public static Color White { get { return Color.FromArgb(255, 255, 255, 255); } }
-        public static Color Transparent { get { return Color.FromArgb(0, 255, 255, 255); } }
     }
 
     public class Brush : DependencyObject
@@ -31,10 +30,6 @@ namespace System.Windows.Media
 
     public class SolidColorBrush : Brush
     {
-        public SolidColorBrush()
-        {
-        }
-
         public SolidColorBrush(Color color)
         {
             Color = color;
@@ -103,7 +98,6 @@ namespace System.Windows.Shapes
     {
         public Brush Fill { get; set; }
         public Brush Stroke { get; set; }
-        public double StrokeThickness { get; set; }
     }
 
     public class Ellipse : Shape

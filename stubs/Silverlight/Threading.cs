@@ -14,7 +14,6 @@ namespace System.Windows.Threading
         private readonly Queue<Action> _queue = new Queue<Action>();
         private readonly List<DispatcherTimer> _timers = new List<DispatcherTimer>();
         private readonly Thread _thread = Thread.CurrentThread;
-        private bool _running;
 
         private Dispatcher()
         {
@@ -89,13 +88,12 @@ namespace System.Windows.Threading
         }
 
         /// <summary>
-        /// Runs work as it comes until Stop is called.
+        /// Runs work as it comes, for as long as the plug-in runs.
         /// </summary>
         internal void Run()
         {
-            _running = true;
-            while (_running)
-                RunOnce(TimeSpan.FromMilliseconds(200));
+            while (true)
+                RunOnce(TimeSpan.FromSeconds(1));
         }
 
         /// <summary>
@@ -112,12 +110,6 @@ namespace System.Windows.Threading
                 RunOnce(left < TimeSpan.FromMilliseconds(50) ? left : TimeSpan.FromMilliseconds(50));
             }
             return true;
-        }
-
-        internal void Stop()
-        {
-            _running = false;
-            BeginInvoke(() => { });
         }
     }
 
@@ -175,19 +167,16 @@ namespace System.Windows.Threading
         public event EventHandler Tick;
 
         public TimeSpan Interval { get; set; }
-        public bool IsEnabled { get; private set; }
         internal DateTime Due { get; private set; }
 
         public void Start()
         {
             Due = DateTime.UtcNow + Interval;
-            IsEnabled = true;
             _dispatcher.AddTimer(this);
         }
 
         public void Stop()
         {
-            IsEnabled = false;
             _dispatcher.RemoveTimer(this);
         }
 
