@@ -2,7 +2,6 @@
 // is in the tree under the shell, by the adapter mapped to the element's type, and registered with the region manager
 // found up the tree. A region holds views, of which the active ones are shown.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel.Composition;
@@ -112,7 +111,7 @@ namespace Microsoft.Practices.Prism.Regions
         }
     }
 
-    public interface IRegionCollection : IEnumerable<IRegion>
+    public interface IRegionCollection
     {
         IRegion this[string regionName] { get; }
         void Add(IRegion region);
@@ -222,16 +221,6 @@ namespace Microsoft.Practices.Prism.Regions
             public bool ContainsRegionWithName(string regionName)
             {
                 return _regions.ContainsKey(regionName);
-            }
-
-            public IEnumerator<IRegion> GetEnumerator()
-            {
-                return _regions.Values.GetEnumerator();
-            }
-
-            IEnumerator IEnumerable.GetEnumerator()
-            {
-                return GetEnumerator();
             }
         }
     }

@@ -102,13 +102,6 @@ namespace System.Windows.Controls
             _owner.AddLogicalChild(item);
         }
 
-        protected override void SetItem(int index, UIElement item)
-        {
-            _owner.RemoveLogicalChild(this[index]);
-            base.SetItem(index, item);
-            _owner.AddLogicalChild(item);
-        }
-
         protected override void RemoveItem(int index)
         {
             UIElement item = this[index];
@@ -350,26 +343,6 @@ namespace System.Windows.Controls
     /// </summary>
     public class ItemCollection : ObservableCollection<object>
     {
-        internal bool IsBoundToSource { get; set; }
-
-        protected override void InsertItem(int index, object item)
-        {
-            CheckWritable();
-            base.InsertItem(index, item);
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            CheckWritable();
-            base.RemoveItem(index);
-        }
-
-        protected override void ClearItems()
-        {
-            CheckWritable();
-            base.ClearItems();
-        }
-
         internal void Follow(IEnumerable source)
         {
             Items.Clear();
@@ -378,14 +351,7 @@ namespace System.Windows.Controls
                 foreach (object item in source)
                     Items.Add(item);
             }
-            IsBoundToSource = source != null;
             OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
-        }
-
-        private void CheckWritable()
-        {
-            if (IsBoundToSource)
-                throw new InvalidOperationException("Operation not supported while ItemsSource is in use.");
         }
     }
 

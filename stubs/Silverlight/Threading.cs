@@ -13,7 +13,6 @@ namespace System.Windows.Threading
 
         private readonly Queue<Action> _queue = new Queue<Action>();
         private readonly List<DispatcherTimer> _timers = new List<DispatcherTimer>();
-        private readonly Thread _thread = Thread.CurrentThread;
 
         private Dispatcher()
         {
@@ -25,11 +24,6 @@ namespace System.Windows.Threading
         internal static Dispatcher Current
         {
             get { return _current ?? (_current = new Dispatcher()); }
-        }
-
-        public bool CheckAccess()
-        {
-            return Thread.CurrentThread == _thread;
         }
 
         public void BeginInvoke(Action a)
@@ -125,35 +119,6 @@ namespace System.Windows.Threading
         public override void Post(SendOrPostCallback d, object state)
         {
             _dispatcher.BeginInvoke(() => d(state));
-        }
-
-        public override void Send(SendOrPostCallback d, object state)
-        {
-            if (_dispatcher.CheckAccess())
-            {
-                d(state);
-                return;
-            }
-            using (var done = new ManualResetEvent(false))
-            {
-                _dispatcher.BeginInvoke(() =>
-                {
-                    try
-                    {
-                        d(state);
-                    }
-                    finally
-                    {
-                        done.Set();
-                    }
-                });
-                done.WaitOne();
-            }
-        }
-
-        public override SynchronizationContext CreateCopy()
-        {
-            return new DispatcherSynchronizationContext(_dispatcher);
         }
     }
 
