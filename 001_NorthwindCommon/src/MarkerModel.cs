@@ -15,9 +15,9 @@ namespace Northwind.Common
     public class MarkerModel : INPCBase
     {
         /// <summary>
-        /// Instance which maintains a list of used colors for map markers
+        /// List of used colors shared by all map markers
         /// </summary>
-        private List<Color> _usedColors = new List<Color>();
+        private static List<Color> _usedColors = new List<Color>();
 
         #region Constructors
 
