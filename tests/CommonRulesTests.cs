@@ -1,8 +1,14 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
+using Microsoft.Practices.Prism.Regions;
 using Northwind.Common;
+using Northwind.Common.NwSvc;
+using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.Map;
 using Xunit;
 
@@ -65,6 +71,66 @@ namespace Northwind.Tests
 
             Assert.Equal(2, MapHelpers.IsMultipleMarkersAtLocation(markers, new Location(40.5, -80.25)));
             Assert.Equal(0, MapHelpers.IsMultipleMarkersAtLocation(markers, new Location(40.4, -80.25)));
+        }
+
+        [Fact]
+        public void CalculateMapCenterZoomSeedsFromAMarkerWithCoordinatesAndGivesOneSpotTheDefaultZoom()
+        {
+            var zoomLevels = new MapZoomLevelModel { DefaultZoom = 7 };
+
+            CenterAndZoomModel spread = MapHelpers.CalculateMapCenterZoom(new List<MarkerModel>
+            {
+                new MarkerModel(Order(1, null, null), Enums.MarkerType.Point),
+                new MarkerModel(Order(2, 40f, -80f), Enums.MarkerType.Point),
+                new MarkerModel(Order(3, 30f, -70f), Enums.MarkerType.Point),
+            }, zoomLevels, DistanceUnit.Kilometer);
+            CenterAndZoomModel oneSpot = MapHelpers.CalculateMapCenterZoom(new List<MarkerModel>
+            {
+                new MarkerModel(Order(4, 10.5f, -66.9f), Enums.MarkerType.Point),
+            }, zoomLevels, DistanceUnit.Mile);
+
+            Assert.Equal(new Location(35, -75), spread.MapCenter);
+            Assert.Equal(4, spread.ZoomLevel);
+            Assert.Equal(7, oneSpot.ZoomLevel);
+        }
+
+        private static object AssembleContracts(string assembler, Type model, Array froms)
+        {
+            return typeof(CustomerModel).Assembly.GetType("Northwind.Common." + assembler + "`1").MakeGenericType(model)
+                .GetMethod("AssembleContracts", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { froms });
+        }
+
+        [Fact]
+        public void AssemblersLeaveTheCallersArraysAsTheyWere()
+        {
+            var customers = new[] { new Customer { CustomerId = "ALFKI" } };
+            var shippers = new[] { new Shipper { ShipperId = 1 } };
+            var detail = new OrderDetail { ProductId = 11 };
+            var orders = new[] { new Order { OrderId = 10248, OrderDetails = new[] { detail } } };
+
+            AssembleContracts("CustomerModelAssembler", typeof(CustomerModel), customers);
+            AssembleContracts("ShipperModelAssembler", typeof(ShipperModel), shippers);
+            var assembled = (IEnumerable<OrderModel>)AssembleContracts("OrderModelAssembler", typeof(OrderModel), orders);
+
+            Assert.Equal("ALFKI", customers[0].CustomerId);
+            Assert.Equal(1, shippers[0].ShipperId);
+            Assert.Same(detail, orders[0].OrderDetails[0]);
+            Assert.Equal(11, assembled.Single().OrderDetails.Single().ProductId.DataValue);
+        }
+
+        [Fact]
+        public void TheToolbarAdapterMovesTheToolbarsOwnItemsIntoItsRegion()
+        {
+            var button = new RadRibbonButton();
+            var toolbar = new QuickAccessToolBar();
+            toolbar.Items.Add(button);
+            var regionManager = new RegionManager();
+
+            IRegion region = new QATBRegionAdapter(new RegionBehaviorFactory(), regionManager).Initialize(toolbar, "RootToolbarRegion");
+
+            Assert.Same(button, Assert.Single(region.Views));
+            Assert.Same(button, Assert.Single(toolbar.Items));
+            Assert.Same(region, regionManager.Regions["RootToolbarRegion"]);
         }
 
         [Fact]

@@ -264,9 +264,6 @@ namespace Northwind.Common
             {
                 returnVal.Add(AssembleContract(from));
             }
-            // This clears the caller's array after copying. Any array passed in holds only nulls
-            // once this returns, so it must not be read again.
-            Array.Clear(froms, 0, froms.Length);
             return returnVal;
         }
         internal static T AssembleContract(NwSvc.Customer from)

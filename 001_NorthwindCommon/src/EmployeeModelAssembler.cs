@@ -7,15 +7,13 @@ namespace Northwind.Common {
 	internal static class EmployeeModelAssembler<T> where T : EmployeeModel,
 		new() {
 		/// <summary>
-		/// The source array is cleared after copying, so callers must not read it again; an empty
-		/// array gives an empty collection.
+		/// The source array is left as it was; an empty array gives an empty collection.
 		/// </summary>
 		internal static SmartObservableCollection<T> AssembleContracts(Employee[] froms) {
 			var toCollection = new SmartObservableCollection<T>();
 			foreach (var from in froms) {
 				toCollection.Add(AssembleContract(from));
 			}
-			Array.Clear(froms, 0, froms.Length);
 			return toCollection;
 		}
 

@@ -36,14 +36,14 @@ namespace Northwind.Common
         earthRadius = 3958.75; //  mile radius
       }
 
-      if (markers != null && markers.Count > 0)
+      // Seeded from the first marker whose Lat and Lon have values, as the loop below checks.
+      MarkerModel first = markers == null ? null : markers.FirstOrDefault(m => m.Coordinates != null && m.Coordinates.Lat.HasValue && m.Coordinates.Lon.HasValue);
+      if (first != null)
       {
-        // Seeded from the first marker, whose Lat and Lon must have values even though later
-        // markers are checked.
-        minLat = markers[0].Coordinates.Lat.Value;
-        maxLat = markers[0].Coordinates.Lat.Value;
-        minLong = markers[0].Coordinates.Lon.Value;
-        maxLong = markers[0].Coordinates.Lon.Value;
+        minLat = first.Coordinates.Lat.Value;
+        maxLat = first.Coordinates.Lat.Value;
+        minLong = first.Coordinates.Lon.Value;
+        maxLong = first.Coordinates.Lon.Value;
       }
 
       foreach (MarkerModel marker in markers)
@@ -79,8 +79,8 @@ namespace Northwind.Common
         #region Setup Zooming
 
         // Spherical law of cosines between the box corners, degrees turned to radians by 57.2958;
-        // the result is in the chosen unit.
-        double arcdistance = earthRadius * Math.Acos(Math.Sin(minLat / 57.2958) * Math.Sin(maxLat / 57.2958) + Math.Cos(minLat / 57.2958) * Math.Cos(maxLat / 57.2958) * Math.Cos(maxLong / 57.2958 - minLong / 57.2958));
+        // the result is in the chosen unit. A cosine that rounds above one is taken as one.
+        double arcdistance = earthRadius * Math.Acos(Math.Min(1, Math.Sin(minLat / 57.2958) * Math.Sin(maxLat / 57.2958) + Math.Cos(minLat / 57.2958) * Math.Cos(maxLat / 57.2958) * Math.Cos(maxLong / 57.2958 - minLong / 57.2958)));
         double diameter = 200;
         // A single point or identical points give zero distance, so the default zoom is used.
         if (arcdistance == 0)

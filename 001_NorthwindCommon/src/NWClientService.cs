@@ -65,8 +65,6 @@ namespace Northwind.Common
                     }
                     else
                     {
-                        // The assembler clears e.Result.Customers, so later handlers of this event
-                        // see an array of nulls.
                         GetCustomersResult = CustomerModelAssembler<CustomerModel>.AssembleContracts(e.Result.Customers);
                     }
 

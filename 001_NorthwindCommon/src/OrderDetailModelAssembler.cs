@@ -8,8 +8,8 @@ namespace Northwind.Common
         where T : OrderDetailModel, new()
     {
         /// <summary>
-        /// Keeps the input order. Afterwards the caller's array is cleared to nulls in place. An
-        /// empty array yields an empty collection.
+        /// Keeps the input order and leaves the caller's array as it was. An empty array yields an
+        /// empty collection.
         /// </summary>
         internal static SmartObservableCollection<T> AssembleContracts(OrderDetail[] froms)
         {
@@ -18,7 +18,6 @@ namespace Northwind.Common
             {
                 retVal.Add(AssembleContract(from));
             }
-            Array.Clear(froms, 0, froms.Length);
             return retVal;
         }
 

@@ -8,9 +8,8 @@ namespace Northwind.Common
         where T : ProductModel, new()
     {
         /// <summary>
-        /// Builds one model per product in input order. Afterwards every slot of the caller's array
-        /// is nulled, so the caller must not reuse it. An empty array gives an empty collection,
-        /// and a null array throws.
+        /// Builds one model per product in input order; the caller's array is left as it was. An
+        /// empty array gives an empty collection, and a null array throws.
         /// </summary>
         internal static SmartObservableCollection<T> AssembleContracts(Product[] froms)
         {
@@ -19,7 +18,6 @@ namespace Northwind.Common
             {
                 retVal.Add(AssembleContract(from));
             }
-            Array.Clear(froms, 0, froms.Length);
             return retVal;
         }
 

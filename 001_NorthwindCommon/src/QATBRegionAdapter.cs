@@ -56,7 +56,6 @@ namespace Northwind.Common {
         /// </summary>
         protected override void Adapt(IRegion region, QuickAccessToolBar regionTarget) {
             this._instance = regionTarget;
-            this._instance.Items.Clear();
            
             if (region == null) {
                 throw new ArgumentNullException("region");

@@ -15,8 +15,6 @@ namespace Northwind.Common
             {
                 returnVal.Add(AssembleContract(from));
             }
-            // The caller's array is left holding only nulls and must not be reused.
-            Array.Clear(froms, 0, froms.Length);
             return returnVal;
         }
         internal static T AssembleContract(NwSvc.Shipper from)
