@@ -82,6 +82,25 @@ namespace Northwind.Tests
         }
 
         [Fact]
+        public void AnOrdersRequestThatFailsShowsTheWindow()
+        {
+            string address = string.Format("http://127.0.0.1:{0}/NorthwindService", RunningApp.FreePort());
+            System.ServiceModel.ServiceHost service = NorthwindService.NorthwindService.Start(address);
+            RunningApp app = RunningApp.Start(address);
+            var view = app.Find<Northwind.Modules.Orders.OrderView>();
+            app.RunUntil(() => view.ViewModel.Customers.Count > 0);
+            service.Close();
+
+            view.ViewModel.Customers[1].IsSelected = true;
+            ((Button)view.FindName("BtnRefreshOrders")).OnClick();
+            app.RunUntil(() => ChildWindow.OpenWindows.Count > 0);
+
+            var window = (ErrorWindow)Assert.Single(ChildWindow.OpenWindows);
+            Assert.Contains(((TextBlock)window.FindName("IntroductoryText")).Text, _log.ToString());
+            Assert.False(app.Find<BusyIndicator>().IsBusy);
+        }
+
+        [Fact]
         public void WithoutDisplayExceptionsToClientTheErrorIsOnlyLogged()
         {
             StartWithServiceDown(false);

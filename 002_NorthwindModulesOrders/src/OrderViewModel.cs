@@ -235,7 +235,8 @@ namespace Northwind.Modules.Orders
 
         /// <summary>
         /// Same self-unhooking pattern as the customer callback; an empty or errored result leaves
-        /// the previous Orders and OrderCount in place.
+        /// the previous Orders and OrderCount in place, and an error is raised as the customer
+        /// callback raises it.
         /// </summary>
         private void NWService_GetOrdersComplete(object sender, ServiceResultArgs<OrderModel> e)
         {
@@ -252,6 +253,10 @@ namespace Northwind.Modules.Orders
                             OrderCount = Orders.Count;
                         }
                     }
+                }
+                else
+                {
+                    throw e.Error;
                 }
             }
             catch (Exception exception)
