@@ -101,38 +101,6 @@ namespace Northwind.Common.NwSvc {
         
         private System.Threading.SendOrPostCallback onCloseCompletedDelegate;
         
-        private System.EventHandler<CreateCustomerCompletedEventArgs> createCustomerCompletedHandler;
-        
-        private System.EventHandler<DeleteOrderDetailCompletedEventArgs> deleteOrderDetailCompletedHandler;
-        
-        private System.EventHandler<GetEmployeesCompletedEventArgs> getEmployeesCompletedHandler;
-        
-        private System.EventHandler<GetCategoriesCompletedEventArgs> getCategoriesCompletedHandler;
-        
-        private System.EventHandler<GetOrdersCompletedEventArgs> getOrdersCompletedHandler;
-        
-        private System.EventHandler<GetOrderStatusesCompletedEventArgs> getOrderStatusesCompletedHandler;
-        
-        private System.EventHandler<GetCustomersCompletedEventArgs> getCustomersCompletedHandler;
-        
-        private System.EventHandler<GetOrderDetailsCompletedEventArgs> getOrderDetailsCompletedHandler;
-        
-        private System.EventHandler<GetProductsCompletedEventArgs> getProductsCompletedHandler;
-        
-        private System.EventHandler<GetShippersCompletedEventArgs> getShippersCompletedHandler;
-        
-        private System.EventHandler<UpdateCustomerCompletedEventArgs> updateCustomerCompletedHandler;
-        
-        private System.EventHandler<UpdateEmployeeCompletedEventArgs> updateEmployeeCompletedHandler;
-        
-        private System.EventHandler<UpdateOrderCompletedEventArgs> updateOrderCompletedHandler;
-        
-        private System.EventHandler<UpdateOrderDetailCompletedEventArgs> updateOrderDetailCompletedHandler;
-        
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> openCompletedHandler;
-        
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> closeCompletedHandler;
-        
         public NorthwindServiceClient() {
         }
         
@@ -177,444 +145,76 @@ namespace Northwind.Common.NwSvc {
         /// <summary>
         /// An event raised after completion of the async CreateCustomer operation.
         /// </summary>
-        public event System.EventHandler<CreateCustomerCompletedEventArgs> CreateCustomerCompleted {
-            add {
-                System.EventHandler<CreateCustomerCompletedEventArgs> handler;
-                handler = this.createCustomerCompletedHandler;
-                System.EventHandler<CreateCustomerCompletedEventArgs> previous;
-                do  {
-                    previous = handler;
-                    System.EventHandler<CreateCustomerCompletedEventArgs> updated = ((System.EventHandler<CreateCustomerCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    handler = System.Threading.Interlocked.CompareExchange<System.EventHandler<CreateCustomerCompletedEventArgs>>(ref this.createCustomerCompletedHandler, updated, previous);
-                }
-                while (((object)handler != (object)previous));
-            }
-            remove {
-                System.EventHandler<CreateCustomerCompletedEventArgs> handler;
-                handler = this.createCustomerCompletedHandler;
-                System.EventHandler<CreateCustomerCompletedEventArgs> previous;
-                do  {
-                    previous = handler;
-                    System.EventHandler<CreateCustomerCompletedEventArgs> updated = ((System.EventHandler<CreateCustomerCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    handler = System.Threading.Interlocked.CompareExchange<System.EventHandler<CreateCustomerCompletedEventArgs>>(ref this.createCustomerCompletedHandler, updated, previous);
-                }
-                while (((object)handler != (object)previous));
-            }
-        }
+        public event System.EventHandler<CreateCustomerCompletedEventArgs> CreateCustomerCompleted;
         
         /// <summary>
         /// An event raised after completion of the async DeleteOrderDetail operation.
         /// </summary>
-        public event System.EventHandler<DeleteOrderDetailCompletedEventArgs> DeleteOrderDetailCompleted {
-            add {
-                System.EventHandler<DeleteOrderDetailCompletedEventArgs> handler;
-                handler = this.deleteOrderDetailCompletedHandler;
-                System.EventHandler<DeleteOrderDetailCompletedEventArgs> previous;
-                do  {
-                    previous = handler;
-                    System.EventHandler<DeleteOrderDetailCompletedEventArgs> updated = ((System.EventHandler<DeleteOrderDetailCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    handler = System.Threading.Interlocked.CompareExchange<System.EventHandler<DeleteOrderDetailCompletedEventArgs>>(ref this.deleteOrderDetailCompletedHandler, updated, previous);
-                }
-                while (((object)handler != (object)previous));
-            }
-            remove {
-                System.EventHandler<DeleteOrderDetailCompletedEventArgs> handler;
-                handler = this.deleteOrderDetailCompletedHandler;
-                System.EventHandler<DeleteOrderDetailCompletedEventArgs> previous;
-                do  {
-                    previous = handler;
-                    System.EventHandler<DeleteOrderDetailCompletedEventArgs> updated = ((System.EventHandler<DeleteOrderDetailCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    handler = System.Threading.Interlocked.CompareExchange<System.EventHandler<DeleteOrderDetailCompletedEventArgs>>(ref this.deleteOrderDetailCompletedHandler, updated, previous);
-                }
-                while (((object)handler != (object)previous));
-            }
-        }
+        public event System.EventHandler<DeleteOrderDetailCompletedEventArgs> DeleteOrderDetailCompleted;
         
         /// <summary>
         /// An event raised after completion of the async GetEmployees operation.
         /// </summary>
-        public event System.EventHandler<GetEmployeesCompletedEventArgs> GetEmployeesCompleted {
-            add {
-                System.EventHandler<GetEmployeesCompletedEventArgs> handler;
-                handler = this.getEmployeesCompletedHandler;
-                System.EventHandler<GetEmployeesCompletedEventArgs> previous;
-                do  {
-                    previous = handler;
-                    System.EventHandler<GetEmployeesCompletedEventArgs> updated = ((System.EventHandler<GetEmployeesCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    handler = System.Threading.Interlocked.CompareExchange<System.EventHandler<GetEmployeesCompletedEventArgs>>(ref this.getEmployeesCompletedHandler, updated, previous);
-                }
-                while (((object)handler != (object)previous));
-            }
-            remove {
-                System.EventHandler<GetEmployeesCompletedEventArgs> handler;
-                handler = this.getEmployeesCompletedHandler;
-                System.EventHandler<GetEmployeesCompletedEventArgs> previous;
-                do  {
-                    previous = handler;
-                    System.EventHandler<GetEmployeesCompletedEventArgs> updated = ((System.EventHandler<GetEmployeesCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    handler = System.Threading.Interlocked.CompareExchange<System.EventHandler<GetEmployeesCompletedEventArgs>>(ref this.getEmployeesCompletedHandler, updated, previous);
-                }
-                while (((object)handler != (object)previous));
-            }
-        }
+        public event System.EventHandler<GetEmployeesCompletedEventArgs> GetEmployeesCompleted;
         
         /// <summary>
         /// An event raised after completion of the async GetCategories operation.
         /// </summary>
-        public event System.EventHandler<GetCategoriesCompletedEventArgs> GetCategoriesCompleted {
-            add {
-                System.EventHandler<GetCategoriesCompletedEventArgs> handler;
-                handler = this.getCategoriesCompletedHandler;
-                System.EventHandler<GetCategoriesCompletedEventArgs> previous;
-                do  {
-                    previous = handler;
-                    System.EventHandler<GetCategoriesCompletedEventArgs> updated = ((System.EventHandler<GetCategoriesCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    handler = System.Threading.Interlocked.CompareExchange<System.EventHandler<GetCategoriesCompletedEventArgs>>(ref this.getCategoriesCompletedHandler, updated, previous);
-                }
-                while (((object)handler != (object)previous));
-            }
-            remove {
-                System.EventHandler<GetCategoriesCompletedEventArgs> handler;
-                handler = this.getCategoriesCompletedHandler;
-                System.EventHandler<GetCategoriesCompletedEventArgs> previous;
-                do  {
-                    previous = handler;
-                    System.EventHandler<GetCategoriesCompletedEventArgs> updated = ((System.EventHandler<GetCategoriesCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    handler = System.Threading.Interlocked.CompareExchange<System.EventHandler<GetCategoriesCompletedEventArgs>>(ref this.getCategoriesCompletedHandler, updated, previous);
-                }
-                while (((object)handler != (object)previous));
-            }
-        }
+        public event System.EventHandler<GetCategoriesCompletedEventArgs> GetCategoriesCompleted;
         
         /// <summary>
         /// An event raised after completion of the async GetOrders operation.
         /// </summary>
-        public event System.EventHandler<GetOrdersCompletedEventArgs> GetOrdersCompleted {
-            add {
-                System.EventHandler<GetOrdersCompletedEventArgs> handler;
-                handler = this.getOrdersCompletedHandler;
-                System.EventHandler<GetOrdersCompletedEventArgs> previous;
-                do  {
-                    previous = handler;
-                    System.EventHandler<GetOrdersCompletedEventArgs> updated = ((System.EventHandler<GetOrdersCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    handler = System.Threading.Interlocked.CompareExchange<System.EventHandler<GetOrdersCompletedEventArgs>>(ref this.getOrdersCompletedHandler, updated, previous);
-                }
-                while (((object)handler != (object)previous));
-            }
-            remove {
-                System.EventHandler<GetOrdersCompletedEventArgs> handler;
-                handler = this.getOrdersCompletedHandler;
-                System.EventHandler<GetOrdersCompletedEventArgs> previous;
-                do  {
-                    previous = handler;
-                    System.EventHandler<GetOrdersCompletedEventArgs> updated = ((System.EventHandler<GetOrdersCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    handler = System.Threading.Interlocked.CompareExchange<System.EventHandler<GetOrdersCompletedEventArgs>>(ref this.getOrdersCompletedHandler, updated, previous);
-                }
-                while (((object)handler != (object)previous));
-            }
-        }
+        public event System.EventHandler<GetOrdersCompletedEventArgs> GetOrdersCompleted;
         
         /// <summary>
         /// An event raised after completion of the async GetOrderStatuses operation.
         /// </summary>
-        public event System.EventHandler<GetOrderStatusesCompletedEventArgs> GetOrderStatusesCompleted {
-            add {
-                System.EventHandler<GetOrderStatusesCompletedEventArgs> handler;
-                handler = this.getOrderStatusesCompletedHandler;
-                System.EventHandler<GetOrderStatusesCompletedEventArgs> previous;
-                do  {
-                    previous = handler;
-                    System.EventHandler<GetOrderStatusesCompletedEventArgs> updated = ((System.EventHandler<GetOrderStatusesCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    handler = System.Threading.Interlocked.CompareExchange<System.EventHandler<GetOrderStatusesCompletedEventArgs>>(ref this.getOrderStatusesCompletedHandler, updated, previous);
-                }
-                while (((object)handler != (object)previous));
-            }
-            remove {
-                System.EventHandler<GetOrderStatusesCompletedEventArgs> handler;
-                handler = this.getOrderStatusesCompletedHandler;
-                System.EventHandler<GetOrderStatusesCompletedEventArgs> previous;
-                do  {
-                    previous = handler;
-                    System.EventHandler<GetOrderStatusesCompletedEventArgs> updated = ((System.EventHandler<GetOrderStatusesCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    handler = System.Threading.Interlocked.CompareExchange<System.EventHandler<GetOrderStatusesCompletedEventArgs>>(ref this.getOrderStatusesCompletedHandler, updated, previous);
-                }
-                while (((object)handler != (object)previous));
-            }
-        }
+        public event System.EventHandler<GetOrderStatusesCompletedEventArgs> GetOrderStatusesCompleted;
         
         /// <summary>
         /// An event raised after completion of the async GetCustomers operation.
         /// </summary>
-        public event System.EventHandler<GetCustomersCompletedEventArgs> GetCustomersCompleted {
-            add {
-                System.EventHandler<GetCustomersCompletedEventArgs> handler;
-                handler = this.getCustomersCompletedHandler;
-                System.EventHandler<GetCustomersCompletedEventArgs> previous;
-                do  {
-                    previous = handler;
-                    System.EventHandler<GetCustomersCompletedEventArgs> updated = ((System.EventHandler<GetCustomersCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    handler = System.Threading.Interlocked.CompareExchange<System.EventHandler<GetCustomersCompletedEventArgs>>(ref this.getCustomersCompletedHandler, updated, previous);
-                }
-                while (((object)handler != (object)previous));
-            }
-            remove {
-                System.EventHandler<GetCustomersCompletedEventArgs> handler;
-                handler = this.getCustomersCompletedHandler;
-                System.EventHandler<GetCustomersCompletedEventArgs> previous;
-                do  {
-                    previous = handler;
-                    System.EventHandler<GetCustomersCompletedEventArgs> updated = ((System.EventHandler<GetCustomersCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    handler = System.Threading.Interlocked.CompareExchange<System.EventHandler<GetCustomersCompletedEventArgs>>(ref this.getCustomersCompletedHandler, updated, previous);
-                }
-                while (((object)handler != (object)previous));
-            }
-        }
+        public event System.EventHandler<GetCustomersCompletedEventArgs> GetCustomersCompleted;
         
         /// <summary>
         /// An event raised after completion of the async GetOrderDetails operation.
         /// </summary>
-        public event System.EventHandler<GetOrderDetailsCompletedEventArgs> GetOrderDetailsCompleted {
-            add {
-                System.EventHandler<GetOrderDetailsCompletedEventArgs> handler;
-                handler = this.getOrderDetailsCompletedHandler;
-                System.EventHandler<GetOrderDetailsCompletedEventArgs> previous;
-                do  {
-                    previous = handler;
-                    System.EventHandler<GetOrderDetailsCompletedEventArgs> updated = ((System.EventHandler<GetOrderDetailsCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    handler = System.Threading.Interlocked.CompareExchange<System.EventHandler<GetOrderDetailsCompletedEventArgs>>(ref this.getOrderDetailsCompletedHandler, updated, previous);
-                }
-                while (((object)handler != (object)previous));
-            }
-            remove {
-                System.EventHandler<GetOrderDetailsCompletedEventArgs> handler;
-                handler = this.getOrderDetailsCompletedHandler;
-                System.EventHandler<GetOrderDetailsCompletedEventArgs> previous;
-                do  {
-                    previous = handler;
-                    System.EventHandler<GetOrderDetailsCompletedEventArgs> updated = ((System.EventHandler<GetOrderDetailsCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    handler = System.Threading.Interlocked.CompareExchange<System.EventHandler<GetOrderDetailsCompletedEventArgs>>(ref this.getOrderDetailsCompletedHandler, updated, previous);
-                }
-                while (((object)handler != (object)previous));
-            }
-        }
+        public event System.EventHandler<GetOrderDetailsCompletedEventArgs> GetOrderDetailsCompleted;
         
         /// <summary>
         /// An event raised after completion of the async GetProducts operation.
         /// </summary>
-        public event System.EventHandler<GetProductsCompletedEventArgs> GetProductsCompleted {
-            add {
-                System.EventHandler<GetProductsCompletedEventArgs> handler;
-                handler = this.getProductsCompletedHandler;
-                System.EventHandler<GetProductsCompletedEventArgs> previous;
-                do  {
-                    previous = handler;
-                    System.EventHandler<GetProductsCompletedEventArgs> updated = ((System.EventHandler<GetProductsCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    handler = System.Threading.Interlocked.CompareExchange<System.EventHandler<GetProductsCompletedEventArgs>>(ref this.getProductsCompletedHandler, updated, previous);
-                }
-                while (((object)handler != (object)previous));
-            }
-            remove {
-                System.EventHandler<GetProductsCompletedEventArgs> handler;
-                handler = this.getProductsCompletedHandler;
-                System.EventHandler<GetProductsCompletedEventArgs> previous;
-                do  {
-                    previous = handler;
-                    System.EventHandler<GetProductsCompletedEventArgs> updated = ((System.EventHandler<GetProductsCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    handler = System.Threading.Interlocked.CompareExchange<System.EventHandler<GetProductsCompletedEventArgs>>(ref this.getProductsCompletedHandler, updated, previous);
-                }
-                while (((object)handler != (object)previous));
-            }
-        }
+        public event System.EventHandler<GetProductsCompletedEventArgs> GetProductsCompleted;
         
         /// <summary>
         /// An event raised after completion of the async GetShippers operation.
         /// </summary>
-        public event System.EventHandler<GetShippersCompletedEventArgs> GetShippersCompleted {
-            add {
-                System.EventHandler<GetShippersCompletedEventArgs> handler;
-                handler = this.getShippersCompletedHandler;
-                System.EventHandler<GetShippersCompletedEventArgs> previous;
-                do  {
-                    previous = handler;
-                    System.EventHandler<GetShippersCompletedEventArgs> updated = ((System.EventHandler<GetShippersCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    handler = System.Threading.Interlocked.CompareExchange<System.EventHandler<GetShippersCompletedEventArgs>>(ref this.getShippersCompletedHandler, updated, previous);
-                }
-                while (((object)handler != (object)previous));
-            }
-            remove {
-                System.EventHandler<GetShippersCompletedEventArgs> handler;
-                handler = this.getShippersCompletedHandler;
-                System.EventHandler<GetShippersCompletedEventArgs> previous;
-                do  {
-                    previous = handler;
-                    System.EventHandler<GetShippersCompletedEventArgs> updated = ((System.EventHandler<GetShippersCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    handler = System.Threading.Interlocked.CompareExchange<System.EventHandler<GetShippersCompletedEventArgs>>(ref this.getShippersCompletedHandler, updated, previous);
-                }
-                while (((object)handler != (object)previous));
-            }
-        }
+        public event System.EventHandler<GetShippersCompletedEventArgs> GetShippersCompleted;
         
         /// <summary>
         /// An event raised after completion of the async UpdateCustomer operation.
         /// </summary>
-        public event System.EventHandler<UpdateCustomerCompletedEventArgs> UpdateCustomerCompleted {
-            add {
-                System.EventHandler<UpdateCustomerCompletedEventArgs> handler;
-                handler = this.updateCustomerCompletedHandler;
-                System.EventHandler<UpdateCustomerCompletedEventArgs> previous;
-                do  {
-                    previous = handler;
-                    System.EventHandler<UpdateCustomerCompletedEventArgs> updated = ((System.EventHandler<UpdateCustomerCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    handler = System.Threading.Interlocked.CompareExchange<System.EventHandler<UpdateCustomerCompletedEventArgs>>(ref this.updateCustomerCompletedHandler, updated, previous);
-                }
-                while (((object)handler != (object)previous));
-            }
-            remove {
-                System.EventHandler<UpdateCustomerCompletedEventArgs> handler;
-                handler = this.updateCustomerCompletedHandler;
-                System.EventHandler<UpdateCustomerCompletedEventArgs> previous;
-                do  {
-                    previous = handler;
-                    System.EventHandler<UpdateCustomerCompletedEventArgs> updated = ((System.EventHandler<UpdateCustomerCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    handler = System.Threading.Interlocked.CompareExchange<System.EventHandler<UpdateCustomerCompletedEventArgs>>(ref this.updateCustomerCompletedHandler, updated, previous);
-                }
-                while (((object)handler != (object)previous));
-            }
-        }
+        public event System.EventHandler<UpdateCustomerCompletedEventArgs> UpdateCustomerCompleted;
         
         /// <summary>
         /// An event raised after completion of the async UpdateEmployee operation.
         /// </summary>
-        public event System.EventHandler<UpdateEmployeeCompletedEventArgs> UpdateEmployeeCompleted {
-            add {
-                System.EventHandler<UpdateEmployeeCompletedEventArgs> handler;
-                handler = this.updateEmployeeCompletedHandler;
-                System.EventHandler<UpdateEmployeeCompletedEventArgs> previous;
-                do  {
-                    previous = handler;
-                    System.EventHandler<UpdateEmployeeCompletedEventArgs> updated = ((System.EventHandler<UpdateEmployeeCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    handler = System.Threading.Interlocked.CompareExchange<System.EventHandler<UpdateEmployeeCompletedEventArgs>>(ref this.updateEmployeeCompletedHandler, updated, previous);
-                }
-                while (((object)handler != (object)previous));
-            }
-            remove {
-                System.EventHandler<UpdateEmployeeCompletedEventArgs> handler;
-                handler = this.updateEmployeeCompletedHandler;
-                System.EventHandler<UpdateEmployeeCompletedEventArgs> previous;
-                do  {
-                    previous = handler;
-                    System.EventHandler<UpdateEmployeeCompletedEventArgs> updated = ((System.EventHandler<UpdateEmployeeCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    handler = System.Threading.Interlocked.CompareExchange<System.EventHandler<UpdateEmployeeCompletedEventArgs>>(ref this.updateEmployeeCompletedHandler, updated, previous);
-                }
-                while (((object)handler != (object)previous));
-            }
-        }
+        public event System.EventHandler<UpdateEmployeeCompletedEventArgs> UpdateEmployeeCompleted;
         
         /// <summary>
         /// An event raised after completion of the async UpdateOrder operation.
         /// </summary>
-        public event System.EventHandler<UpdateOrderCompletedEventArgs> UpdateOrderCompleted {
-            add {
-                System.EventHandler<UpdateOrderCompletedEventArgs> handler;
-                handler = this.updateOrderCompletedHandler;
-                System.EventHandler<UpdateOrderCompletedEventArgs> previous;
-                do  {
-                    previous = handler;
-                    System.EventHandler<UpdateOrderCompletedEventArgs> updated = ((System.EventHandler<UpdateOrderCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    handler = System.Threading.Interlocked.CompareExchange<System.EventHandler<UpdateOrderCompletedEventArgs>>(ref this.updateOrderCompletedHandler, updated, previous);
-                }
-                while (((object)handler != (object)previous));
-            }
-            remove {
-                System.EventHandler<UpdateOrderCompletedEventArgs> handler;
-                handler = this.updateOrderCompletedHandler;
-                System.EventHandler<UpdateOrderCompletedEventArgs> previous;
-                do  {
-                    previous = handler;
-                    System.EventHandler<UpdateOrderCompletedEventArgs> updated = ((System.EventHandler<UpdateOrderCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    handler = System.Threading.Interlocked.CompareExchange<System.EventHandler<UpdateOrderCompletedEventArgs>>(ref this.updateOrderCompletedHandler, updated, previous);
-                }
-                while (((object)handler != (object)previous));
-            }
-        }
+        public event System.EventHandler<UpdateOrderCompletedEventArgs> UpdateOrderCompleted;
         
         /// <summary>
         /// An event raised after completion of the async UpdateOrderDetail operation.
         /// </summary>
-        public event System.EventHandler<UpdateOrderDetailCompletedEventArgs> UpdateOrderDetailCompleted {
-            add {
-                System.EventHandler<UpdateOrderDetailCompletedEventArgs> handler;
-                handler = this.updateOrderDetailCompletedHandler;
-                System.EventHandler<UpdateOrderDetailCompletedEventArgs> previous;
-                do  {
-                    previous = handler;
-                    System.EventHandler<UpdateOrderDetailCompletedEventArgs> updated = ((System.EventHandler<UpdateOrderDetailCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    handler = System.Threading.Interlocked.CompareExchange<System.EventHandler<UpdateOrderDetailCompletedEventArgs>>(ref this.updateOrderDetailCompletedHandler, updated, previous);
-                }
-                while (((object)handler != (object)previous));
-            }
-            remove {
-                System.EventHandler<UpdateOrderDetailCompletedEventArgs> handler;
-                handler = this.updateOrderDetailCompletedHandler;
-                System.EventHandler<UpdateOrderDetailCompletedEventArgs> previous;
-                do  {
-                    previous = handler;
-                    System.EventHandler<UpdateOrderDetailCompletedEventArgs> updated = ((System.EventHandler<UpdateOrderDetailCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    handler = System.Threading.Interlocked.CompareExchange<System.EventHandler<UpdateOrderDetailCompletedEventArgs>>(ref this.updateOrderDetailCompletedHandler, updated, previous);
-                }
-                while (((object)handler != (object)previous));
-            }
-        }
+        public event System.EventHandler<UpdateOrderDetailCompletedEventArgs> UpdateOrderDetailCompleted;
         
-        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> OpenCompleted {
-            add {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> handler;
-                handler = this.openCompletedHandler;
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> previous;
-                do  {
-                    previous = handler;
-                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> updated = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    handler = System.Threading.Interlocked.CompareExchange<System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>>(ref this.openCompletedHandler, updated, previous);
-                }
-                while (((object)handler != (object)previous));
-            }
-            remove {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> handler;
-                handler = this.openCompletedHandler;
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> previous;
-                do  {
-                    previous = handler;
-                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> updated = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    handler = System.Threading.Interlocked.CompareExchange<System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>>(ref this.openCompletedHandler, updated, previous);
-                }
-                while (((object)handler != (object)previous));
-            }
-        }
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> OpenCompleted;
         
-        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> CloseCompleted {
-            add {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> handler;
-                handler = this.closeCompletedHandler;
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> previous;
-                do  {
-                    previous = handler;
-                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> updated = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(previous, value)));
-                    handler = System.Threading.Interlocked.CompareExchange<System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>>(ref this.closeCompletedHandler, updated, previous);
-                }
-                while (((object)handler != (object)previous));
-            }
-            remove {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> handler;
-                handler = this.closeCompletedHandler;
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> previous;
-                do  {
-                    previous = handler;
-                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> updated = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(previous, value)));
-                    handler = System.Threading.Interlocked.CompareExchange<System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>>(ref this.closeCompletedHandler, updated, previous);
-                }
-                while (((object)handler != (object)previous));
-            }
-        }
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> CloseCompleted;
         
         /// <summary>
         /// The BeginCreateCustomer operation.
@@ -644,9 +244,9 @@ namespace Northwind.Common.NwSvc {
         }
         
         private void OnCreateCustomerCompleted(object state) {
-            if ((this.createCustomerCompletedHandler != null)) {
+            if ((this.CreateCustomerCompleted != null)) {
                 System.ServiceModel.ClientBase<INorthwindService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<INorthwindService>.InvokeAsyncCompletedEventArgs)(state));
-                this.createCustomerCompletedHandler(this, new CreateCustomerCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.CreateCustomerCompleted(this, new CreateCustomerCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -699,9 +299,9 @@ namespace Northwind.Common.NwSvc {
         }
         
         private void OnDeleteOrderDetailCompleted(object state) {
-            if ((this.deleteOrderDetailCompletedHandler != null)) {
+            if ((this.DeleteOrderDetailCompleted != null)) {
                 System.ServiceModel.ClientBase<INorthwindService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<INorthwindService>.InvokeAsyncCompletedEventArgs)(state));
-                this.deleteOrderDetailCompletedHandler(this, new DeleteOrderDetailCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.DeleteOrderDetailCompleted(this, new DeleteOrderDetailCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -754,9 +354,9 @@ namespace Northwind.Common.NwSvc {
         }
         
         private void OnGetEmployeesCompleted(object state) {
-            if ((this.getEmployeesCompletedHandler != null)) {
+            if ((this.GetEmployeesCompleted != null)) {
                 System.ServiceModel.ClientBase<INorthwindService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<INorthwindService>.InvokeAsyncCompletedEventArgs)(state));
-                this.getEmployeesCompletedHandler(this, new GetEmployeesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.GetEmployeesCompleted(this, new GetEmployeesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -809,9 +409,9 @@ namespace Northwind.Common.NwSvc {
         }
         
         private void OnGetCategoriesCompleted(object state) {
-            if ((this.getCategoriesCompletedHandler != null)) {
+            if ((this.GetCategoriesCompleted != null)) {
                 System.ServiceModel.ClientBase<INorthwindService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<INorthwindService>.InvokeAsyncCompletedEventArgs)(state));
-                this.getCategoriesCompletedHandler(this, new GetCategoriesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.GetCategoriesCompleted(this, new GetCategoriesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -864,9 +464,9 @@ namespace Northwind.Common.NwSvc {
         }
         
         private void OnGetOrdersCompleted(object state) {
-            if ((this.getOrdersCompletedHandler != null)) {
+            if ((this.GetOrdersCompleted != null)) {
                 System.ServiceModel.ClientBase<INorthwindService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<INorthwindService>.InvokeAsyncCompletedEventArgs)(state));
-                this.getOrdersCompletedHandler(this, new GetOrdersCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.GetOrdersCompleted(this, new GetOrdersCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -919,9 +519,9 @@ namespace Northwind.Common.NwSvc {
         }
         
         private void OnGetOrderStatusesCompleted(object state) {
-            if ((this.getOrderStatusesCompletedHandler != null)) {
+            if ((this.GetOrderStatusesCompleted != null)) {
                 System.ServiceModel.ClientBase<INorthwindService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<INorthwindService>.InvokeAsyncCompletedEventArgs)(state));
-                this.getOrderStatusesCompletedHandler(this, new GetOrderStatusesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.GetOrderStatusesCompleted(this, new GetOrderStatusesCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -974,9 +574,9 @@ namespace Northwind.Common.NwSvc {
         }
         
         private void OnGetCustomersCompleted(object state) {
-            if ((this.getCustomersCompletedHandler != null)) {
+            if ((this.GetCustomersCompleted != null)) {
                 System.ServiceModel.ClientBase<INorthwindService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<INorthwindService>.InvokeAsyncCompletedEventArgs)(state));
-                this.getCustomersCompletedHandler(this, new GetCustomersCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.GetCustomersCompleted(this, new GetCustomersCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -1029,9 +629,9 @@ namespace Northwind.Common.NwSvc {
         }
         
         private void OnGetOrderDetailsCompleted(object state) {
-            if ((this.getOrderDetailsCompletedHandler != null)) {
+            if ((this.GetOrderDetailsCompleted != null)) {
                 System.ServiceModel.ClientBase<INorthwindService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<INorthwindService>.InvokeAsyncCompletedEventArgs)(state));
-                this.getOrderDetailsCompletedHandler(this, new GetOrderDetailsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.GetOrderDetailsCompleted(this, new GetOrderDetailsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -1084,9 +684,9 @@ namespace Northwind.Common.NwSvc {
         }
         
         private void OnGetProductsCompleted(object state) {
-            if ((this.getProductsCompletedHandler != null)) {
+            if ((this.GetProductsCompleted != null)) {
                 System.ServiceModel.ClientBase<INorthwindService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<INorthwindService>.InvokeAsyncCompletedEventArgs)(state));
-                this.getProductsCompletedHandler(this, new GetProductsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.GetProductsCompleted(this, new GetProductsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -1139,9 +739,9 @@ namespace Northwind.Common.NwSvc {
         }
         
         private void OnGetShippersCompleted(object state) {
-            if ((this.getShippersCompletedHandler != null)) {
+            if ((this.GetShippersCompleted != null)) {
                 System.ServiceModel.ClientBase<INorthwindService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<INorthwindService>.InvokeAsyncCompletedEventArgs)(state));
-                this.getShippersCompletedHandler(this, new GetShippersCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.GetShippersCompleted(this, new GetShippersCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -1194,9 +794,9 @@ namespace Northwind.Common.NwSvc {
         }
         
         private void OnUpdateCustomerCompleted(object state) {
-            if ((this.updateCustomerCompletedHandler != null)) {
+            if ((this.UpdateCustomerCompleted != null)) {
                 System.ServiceModel.ClientBase<INorthwindService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<INorthwindService>.InvokeAsyncCompletedEventArgs)(state));
-                this.updateCustomerCompletedHandler(this, new UpdateCustomerCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.UpdateCustomerCompleted(this, new UpdateCustomerCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -1249,9 +849,9 @@ namespace Northwind.Common.NwSvc {
         }
         
         private void OnUpdateEmployeeCompleted(object state) {
-            if ((this.updateEmployeeCompletedHandler != null)) {
+            if ((this.UpdateEmployeeCompleted != null)) {
                 System.ServiceModel.ClientBase<INorthwindService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<INorthwindService>.InvokeAsyncCompletedEventArgs)(state));
-                this.updateEmployeeCompletedHandler(this, new UpdateEmployeeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.UpdateEmployeeCompleted(this, new UpdateEmployeeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -1304,9 +904,9 @@ namespace Northwind.Common.NwSvc {
         }
         
         private void OnUpdateOrderCompleted(object state) {
-            if ((this.updateOrderCompletedHandler != null)) {
+            if ((this.UpdateOrderCompleted != null)) {
                 System.ServiceModel.ClientBase<INorthwindService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<INorthwindService>.InvokeAsyncCompletedEventArgs)(state));
-                this.updateOrderCompletedHandler(this, new UpdateOrderCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.UpdateOrderCompleted(this, new UpdateOrderCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -1359,9 +959,9 @@ namespace Northwind.Common.NwSvc {
         }
         
         private void OnUpdateOrderDetailCompleted(object state) {
-            if ((this.updateOrderDetailCompletedHandler != null)) {
+            if ((this.UpdateOrderDetailCompleted != null)) {
                 System.ServiceModel.ClientBase<INorthwindService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<INorthwindService>.InvokeAsyncCompletedEventArgs)(state));
-                this.updateOrderDetailCompletedHandler(this, new UpdateOrderDetailCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.UpdateOrderDetailCompleted(this, new UpdateOrderDetailCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -1396,9 +996,9 @@ namespace Northwind.Common.NwSvc {
         }
         
         private void OnOpenCompleted(object state) {
-            if ((this.openCompletedHandler != null)) {
+            if ((this.OpenCompleted != null)) {
                 System.ServiceModel.ClientBase<INorthwindService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<INorthwindService>.InvokeAsyncCompletedEventArgs)(state));
-                this.openCompletedHandler(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.OpenCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -1429,9 +1029,9 @@ namespace Northwind.Common.NwSvc {
         }
         
         private void OnCloseCompleted(object state) {
-            if ((this.closeCompletedHandler != null)) {
+            if ((this.CloseCompleted != null)) {
                 System.ServiceModel.ClientBase<INorthwindService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<INorthwindService>.InvokeAsyncCompletedEventArgs)(state));
-                this.closeCompletedHandler(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.CloseCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         
