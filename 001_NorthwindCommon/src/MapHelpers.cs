@@ -123,11 +123,10 @@ namespace Northwind.Common
     {
       if (usedColors == null) usedColors = new List<Color>();
 
-      Random rand = _random;
       // Upper bound is exclusive, so each channel runs from 0 to 249.
-      int red = rand.Next(0, 250);
-      int green = rand.Next(0, 250);
-      int blue = rand.Next(0, 250);
+      int red = _random.Next(0, 250);
+      int green = _random.Next(0, 250);
+      int blue = _random.Next(0, 250);
 
       Color color = Color.FromArgb(255, Convert.ToByte(red), Convert.ToByte(blue), Convert.ToByte(green));
       // Retries on a repeat; usedColors is changed, so callers sharing one list get distinct

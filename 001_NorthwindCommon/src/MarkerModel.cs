@@ -34,11 +34,11 @@ namespace Northwind.Common
             // is derived from it.
             var borderColor = Color.FromArgb(100, (byte)(fillColor.R + 3), (byte)(fillColor.G + 3), (byte)(fillColor.B + 3));
 
-            // A null DataValue leaves that coordinate null. Other values pass through float before
-            // widening, so only float precision survives.
+            // A null DataValue leaves that coordinate null. Other values are floats widened to
+            // double, so only float precision survives.
             Coordinates = new GPSCoordinateModel() {
-                Lat = orderModel.Lat.DataValue == null ? null : (double?)(float)orderModel.Lat.DataValue, 
-                Lon = orderModel.Lon.DataValue == null ? null : (double?)(float)orderModel.Lon.DataValue
+                Lat = orderModel.Lat.DataValue, 
+                Lon = orderModel.Lon.DataValue
             }; 
             Index = orderModel.Index;
             LabelData = orderModel.Index.ToString();

@@ -65,9 +65,7 @@ namespace Northwind.Common {
                 throw new ArgumentNullException("regionTarget");
             }
 
-            bool numNullRef = regionTarget.ItemsSource != null;
-
-            if (numNullRef) {
+            if (regionTarget.ItemsSource != null) {
                 throw new InvalidOperationException("ItemsSource on QATB passed to QATBRegionAdapter is null.");
             }
 
