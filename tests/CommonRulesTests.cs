@@ -60,7 +60,7 @@ namespace Northwind.Tests
         }
 
         [Fact]
-        public void IsMultipleMarkersAtLocationCountsMarkersOnExactlyThatSpot()
+        public void CountMarkersAtLocationMatchesOnlyExactlyThatSpot()
         {
             var markers = new List<MarkerModel>
             {
@@ -69,8 +69,8 @@ namespace Northwind.Tests
                 new MarkerModel(Order(3, 40.5f, -80.2501f), Enums.MarkerType.Point),
             };
 
-            Assert.Equal(2, MapHelpers.IsMultipleMarkersAtLocation(markers, new Location(40.5, -80.25)));
-            Assert.Equal(0, MapHelpers.IsMultipleMarkersAtLocation(markers, new Location(40.4, -80.25)));
+            Assert.Equal(2, MapHelpers.CountMarkersAtLocation(markers, new Location(40.5, -80.25)));
+            Assert.Equal(0, MapHelpers.CountMarkersAtLocation(markers, new Location(40.4, -80.25)));
         }
 
         [Fact]

@@ -15,7 +15,7 @@ namespace Northwind.Common
     /// Returns the midpoint of the bounding box and a zoom level; a null list throws at the count
     /// check.
     /// </summary>
-    public static CenterAndZoomModel CalculateMapCenterZoom(IList<MarkerModel> markers, MapZoomLevelModel _mapZoomLevels, DistanceUnit distanceUnit)
+    public static CenterAndZoomModel CalculateMapCenterZoom(IList<MarkerModel> markers, MapZoomLevelModel mapZoomLevels, DistanceUnit distanceUnit)
     {
       CenterAndZoomModel rtn = new CenterAndZoomModel();
 
@@ -85,7 +85,7 @@ namespace Northwind.Common
         // A single point or identical points give zero distance, so the default zoom is used.
         if (arcdistance == 0)
         {
-          rtn.ZoomLevel = _mapZoomLevels.DefaultZoom;
+          rtn.ZoomLevel = mapZoomLevels.DefaultZoom;
         }
         else
         {
@@ -113,7 +113,7 @@ namespace Northwind.Common
       return true;
     }
 
-    public static int IsMultipleMarkersAtLocation(IList<MarkerModel> markers, Location location)
+    public static int CountMarkersAtLocation(IList<MarkerModel> markers, Location location)
     {
       // Exact floating-point equality, so points that differ only slightly count apart.
       return markers.Where(m => m.Location.Latitude == location.Latitude && m.Location.Longitude == location.Longitude).Count();
@@ -128,7 +128,7 @@ namespace Northwind.Common
       int green = _random.Next(0, 250);
       int blue = _random.Next(0, 250);
 
-      Color color = Color.FromArgb(255, Convert.ToByte(red), Convert.ToByte(blue), Convert.ToByte(green));
+      Color color = Color.FromArgb(255, Convert.ToByte(red), Convert.ToByte(green), Convert.ToByte(blue));
       // Retries on a repeat; usedColors is changed, so callers sharing one list get distinct
       // colours.
       if (usedColors.Contains(color))

@@ -118,13 +118,13 @@ namespace Northwind.Common
     }
 
     /// <summary>
-    /// Only the length of coord matters; startIndex and lenghth are not read. For example
-    /// "51.50735123" becomes "51.50735".
+    /// Cuts coord to length characters from startIndex when it is longer than length. For example
+    /// "51.50735123" with 0 and 8 becomes "51.50735".
     /// </summary>
-    private string SubStringCoords(string coord, int startIndex, int lenghth)
+    private string SubStringCoords(string coord, int startIndex, int length)
     {
-      if (coord.Length > 8)
-        return coord.Substring(0, 8);
+      if (coord.Length > length)
+        return coord.Substring(startIndex, length);
 
 
       return coord;

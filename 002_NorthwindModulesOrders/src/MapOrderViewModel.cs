@@ -250,8 +250,8 @@ namespace Northwind.Modules.Orders
             {
                 // Looks for a regular marker already at this order's position; the check runs
                 // before this order's own marker is added.
-                int markerIndex =
-                    MapHelpers.IsMultipleMarkersAtLocation(OrderMarkers,
+                int markerCount =
+                    MapHelpers.CountMarkersAtLocation(OrderMarkers,
                                                            new Location(
                                                                order.Lat.
                                                                    DataValue.Value,
@@ -260,11 +260,11 @@ namespace Northwind.Modules.Orders
 
                 // Greater than zero means another selected order already has a marker at this
                 // spot.
-                if (markerIndex > 0)
+                if (markerCount > 0)
                 {
                     //order location already exists on map; change it to yellow pin with order count property
-                    int multiIndex =
-                        MapHelpers.IsMultipleMarkersAtLocation(
+                    int multiMarkerCount =
+                        MapHelpers.CountMarkersAtLocation(
                             OrderMarkersMulti,
                             new Location(
                                 order.Lat.DataValue.Value,
@@ -272,7 +272,7 @@ namespace Northwind.Modules.Orders
 
                     // Adds at most one multi marker for each shared location, even when three or
                     // more orders share it.
-                    if (multiIndex == 0)
+                    if (multiMarkerCount == 0)
                         OrderMarkersMulti.Add(new MarkerModel(order,
                                                               Enums.MarkerType.
                                                                   MultiPoint));
