@@ -63,7 +63,7 @@ namespace Northwind.Modules.Orders
             var marker = sender as Marker;
             
             // Closes any tooltip left on this marker before a new one is built.
-            HideTootip(marker);
+            HideTooltip(marker);
 
             if (marker != null)
             {
@@ -108,7 +108,7 @@ namespace Northwind.Modules.Orders
 
             if (marker != null)
             {
-                HideTootip(marker);
+                HideTooltip(marker);
                 _activeToolTipElement = null;
             }
         }
@@ -150,7 +150,7 @@ namespace Northwind.Modules.Orders
             // Only one tooltip is kept open; the previous marker's tooltip is closed first.
             if (_activeToolTipElement != null)
             {
-                HideTootip(_activeToolTipElement);
+                HideTooltip(_activeToolTipElement);
             }
 
             _activeToolTipElement = element;
@@ -188,7 +188,7 @@ namespace Northwind.Modules.Orders
 
             else
             {
-                HideTootip(element);
+                HideTooltip(element);
             }
         }
 
@@ -215,7 +215,7 @@ namespace Northwind.Modules.Orders
             _grdView.DataLoading -= _grdView_DataLoading;
         }
 
-        private void HideTootip(FrameworkElement element)
+        private void HideTooltip(FrameworkElement element)
         {
             var toolTip =
                 ToolTipService.GetToolTip(element) as ToolTip;

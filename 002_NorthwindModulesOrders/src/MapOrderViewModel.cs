@@ -162,7 +162,7 @@ namespace Northwind.Modules.Orders
             OrderMarkersMulti.Clear();
 
 // setup Orders ObservableCollection, markers and map location
-            var c = 0;
+            var index = 0;
             foreach (OrderModel order in orders)
             {
                 // Every incoming order starts unselected, so no earlier selection plots markers on
@@ -170,21 +170,21 @@ namespace Northwind.Modules.Orders
                 order.IsSelected = false;
                 if (order.Lat.DataValue != null && order.Lon.DataValue != null)
                 {
-                    c++;
-                    order.Index = c;
+                    index++;
+                    order.Index = index;
                     Orders.Add(order);
                 }
             }
 
             //order with All Orders option
-            var allordersOrder = new OrderModel();
+            var allOrdersOrder = new OrderModel();
             // A null OrderId marks the "Map All Orders" entry; MapOrderCommandExecuted uses that
             // to detect it and skips it when plotting.
-            allordersOrder.OrderId.DataValue = null;
-            allordersOrder.ShipName.DataValue = "Map All Orders";
+            allOrdersOrder.OrderId.DataValue = null;
+            allOrdersOrder.ShipName.DataValue = "Map All Orders";
             // Inserted at position 0 so it appears before the real orders, which keep Index values
             // from 1.
-            Orders.Insert(0, allordersOrder);
+            Orders.Insert(0, allOrdersOrder);
 
             ZoomLevel = _defaultZoomLevel;
             // Initial center at latitude 35.21, longitude -80.84, with the default zoom, before

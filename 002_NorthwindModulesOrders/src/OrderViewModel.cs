@@ -283,11 +283,11 @@ namespace Northwind.Modules.Orders
         {
             // The "All" row can be selected as well, so its id "All" may be among the ids sent to
             // the service.
-            List<string> CustomerIds =
+            List<string> customerIds =
                 Customers.Where(c => c.IsSelected).Select(c => c.CustomerId
                     .DataValue).ToList();
 
-            if (CustomerIds == null || CustomerIds.Count < 1)
+            if (customerIds == null || customerIds.Count < 1)
             {
                 MessageBox.Show("Please select at least one customer");
             }
@@ -298,7 +298,7 @@ namespace Northwind.Modules.Orders
                 _nwService.GetOrdersComplete += NWService_GetOrdersComplete;
                 GlobalAppCommands.SetAppIsBusyStatus.Send(new SetAppIsBusyStatusEvent("Retrieving orders..", true));
                 var request = new GetOrdersRequest();
-                request.CustomerIds = CustomerIds.ToArray();
+                request.CustomerIds = customerIds.ToArray();
                 _nwService.GetOrdersAsync(request);
             }
         }
