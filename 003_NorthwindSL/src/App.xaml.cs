@@ -18,7 +18,7 @@ namespace NorthwindSL
         /// </summary>
         public static bool HasCriticalErrorWindowOpen = false;
 
-        #region App Life Cylce Events
+        #region App Life Cycle Events
         public App()
         {
             this.Startup += this.Application_Startup;

@@ -121,7 +121,7 @@ namespace NorthwindSL
         {
             // A count of 6 at one tick per second gives about five seconds before close, because
             // the tick that finds 1 closes the window.
-            Int32.TryParse("6", out _countdown);
+            _countdown = 6;
 
             // A count of zero means no timer, and the window stays until it is closed by hand.
             if (_countdown == 0)

@@ -21,13 +21,13 @@ namespace NorthwindSL
 
         #region Constructors and public interface
         [ImportingConstructor]
-        public ShellController(IShellViewModel shellVieModel)
+        public ShellController(IShellViewModel shellViewModel)
         {
             // Registering in the constructor means messages are handled as soon as MEF creates the
             // controller, before Initialize runs.
             GlobalAppCommands.SetAppRootTemplate.Register(this, this.SetAppRootTemplate);
             GlobalAppCommands.RaiseErrorMessage.Register(this, this.HandleRaisedErrorMessages);
-            this._shellViewModel = shellVieModel;
+            this._shellViewModel = shellViewModel;
         }
 
         [ImportMany(typeof(ILogService), AllowRecomposition = true)]
