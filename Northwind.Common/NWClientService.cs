@@ -58,18 +58,18 @@ namespace Northwind.Common
                 if (e.Error == null)
                 {
                     // but not all gotta check        
-                    SmartObservableCollection<CustomerModel> GetCustomersResult;
+                    SmartObservableCollection<CustomerModel> customers;
                     if (e.Result == null || e.Result.Customers == null)
                     {
-                        GetCustomersResult = new SmartObservableCollection<CustomerModel>();
+                        customers = new SmartObservableCollection<CustomerModel>();
                     }
                     else
                     {
-                        GetCustomersResult = CustomerModelAssembler<CustomerModel>.AssembleContracts(e.Result.Customers);
+                        customers = CustomerModelAssembler<CustomerModel>.AssembleContracts(e.Result.Customers);
                     }
 
-                    this.GetCustomersComplete(this, new ServiceResultArgs<CustomerModel>(GetCustomersResult));
-                    GetCustomersResult = null;
+                    this.GetCustomersComplete(this, new ServiceResultArgs<CustomerModel>(customers));
+                    customers = null;
                 }
                 else
                 {
@@ -107,18 +107,18 @@ namespace Northwind.Common
                 if (e.Error == null)
                 {
                     // but not all gotta check        
-                    SmartObservableCollection<OrderModel> GetOrdersCompleteResult;
+                    SmartObservableCollection<OrderModel> orders;
                     if (e.Result == null || e.Result.Orders == null)
                     {
-                        GetOrdersCompleteResult = new SmartObservableCollection<OrderModel>();
+                        orders = new SmartObservableCollection<OrderModel>();
                     }
                     else
                     {
-                        GetOrdersCompleteResult = OrderModelAssembler<OrderModel>.AssembleContracts(e.Result.Orders);
+                        orders = OrderModelAssembler<OrderModel>.AssembleContracts(e.Result.Orders);
                     }
 
-                    GetOrdersComplete(this, new ServiceResultArgs<OrderModel>(GetOrdersCompleteResult));
-                    GetOrdersCompleteResult = null;
+                    GetOrdersComplete(this, new ServiceResultArgs<OrderModel>(orders));
+                    orders = null;
                 }
                 else
                 {
