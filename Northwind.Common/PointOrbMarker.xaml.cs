@@ -19,12 +19,12 @@ namespace Northwind.Common
       OuterRing.Stroke = new SolidColorBrush( color );
       // Casts throw if the markup fill is not a gradient brush, and both reflections need at least
       // two stops.
-      GradientBrush TopGBrushA = (GradientBrush)TopReflect.Fill;
-      GradientBrush BottomGBrushA = (GradientBrush)BottomReflect.Fill;
+      GradientBrush topBrush = (GradientBrush)TopReflect.Fill;
+      GradientBrush bottomBrush = (GradientBrush)BottomReflect.Fill;
       // Same hue with zero alpha, so the reflection fades from the stop colour into transparency.
-      Color tmpColor = Color.FromArgb( 0, color.R, color.G, color.B );
-      TopGBrushA.GradientStops[1].Color = tmpColor;
-      BottomGBrushA.GradientStops[1].Color = tmpColor;
+      Color transparentColor = Color.FromArgb( 0, color.R, color.G, color.B );
+      topBrush.GradientStops[1].Color = transparentColor;
+      bottomBrush.GradientStops[1].Color = transparentColor;
       LabelDataTextBlock.Text = labelData;
     }
   }

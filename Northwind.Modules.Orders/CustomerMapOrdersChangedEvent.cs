@@ -7,9 +7,9 @@ namespace Northwind.Modules.Orders
     /// </summary>
     public class CustomerMapOrdersChangedEvent
     {
-        public CustomerMapOrdersChangedEvent(LocationRect obj, int defaultZoomLevel)
+        public CustomerMapOrdersChangedEvent(LocationRect bestView, int defaultZoomLevel)
         {
-            BestView = obj;
+            BestView = bestView;
             DefaultZoomLevel = defaultZoomLevel;
         }
 
