@@ -1,9 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Controls;
 using System.Windows.Threading;
+using GalaSoft.MvvmLight.Messaging;
+using Northwind.Common;
+using Northwind.Modules.Orders;
 using NorthwindSL;
 using Xunit;
 
@@ -25,18 +29,24 @@ namespace Northwind.Tests
             Debug.Listeners.Remove(_listener);
         }
 
-        private static RunningApp StartWithServiceDown(bool displayExceptions)
+        private static RunningApp StartWithServiceDown(bool displayExceptions, Action listen = null)
         {
-            RunningApp app = RunningApp.Start(string.Format("http://127.0.0.1:{0}/NorthwindService", RunningApp.FreePort()), displayExceptions);
+            RunningApp app = RunningApp.Start(string.Format("http://127.0.0.1:{0}/NorthwindService", RunningApp.FreePort()), displayExceptions, listen);
             var busy = app.Find<BusyIndicator>();
             app.RunUntil(() => !busy.IsBusy);
             return app;
         }
 
         [Fact]
-        public void AnErrorShowsTheWindowWithItsMessageAndIsLogged()
+        public void AnUnreachableServiceRaisesTheErrorWhichShowsTheWindowWithItsMessageAndIsLogged()
         {
-            StartWithServiceDown(true);
+            var errors = new List<AppRaiseErrorEvent>();
+            RunningApp app = StartWithServiceDown(true, () => Messenger.Default.Register<AppRaiseErrorEvent>(this, errors.Add));
+
+            AppRaiseErrorEvent error = Assert.Single(errors);
+            Assert.NotNull(error.Ex);
+            Assert.Equal(typeof(OrderViewModel).ToString(), error.ErrorMessage);
+            Assert.Empty(app.Find<OrderView>().ViewModel.Customers);
 
             var window = (ErrorWindow)Assert.Single(ChildWindow.OpenWindows);
             string message = ((TextBlock)window.FindName("IntroductoryText")).Text;
@@ -87,7 +97,7 @@ namespace Northwind.Tests
             string address = string.Format("http://127.0.0.1:{0}/NorthwindService", RunningApp.FreePort());
             System.ServiceModel.ServiceHost service = NorthwindService.NorthwindService.Start(address);
             RunningApp app = RunningApp.Start(address);
-            var view = app.Find<Northwind.Modules.Orders.OrderView>();
+            var view = app.Find<OrderView>();
             app.RunUntil(() => view.ViewModel.Customers.Count > 0);
             service.Close();
 

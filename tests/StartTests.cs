@@ -57,22 +57,5 @@ namespace Northwind.Tests
                 }
             }
         }
-
-        [Fact]
-        public void AnUnreachableServiceRaisesTheErrorMessageAndClearsBusy()
-        {
-            var errors = new List<AppRaiseErrorEvent>();
-            RunningApp app = RunningApp.Start(
-                string.Format("http://127.0.0.1:{0}/NorthwindService", RunningApp.FreePort()),
-                listen: () => Messenger.Default.Register<AppRaiseErrorEvent>(this, errors.Add));
-            var busy = app.Find<BusyIndicator>();
-
-            app.RunUntil(() => !busy.IsBusy);
-
-            AppRaiseErrorEvent error = Assert.Single(errors);
-            Assert.NotNull(error.Ex);
-            Assert.Equal(typeof(OrderViewModel).ToString(), error.ErrorMessage);
-            Assert.Empty(app.Find<OrderView>().ViewModel.Customers);
-        }
     }
 }
